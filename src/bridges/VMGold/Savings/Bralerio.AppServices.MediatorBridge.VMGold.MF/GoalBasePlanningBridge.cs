@@ -3,8 +3,6 @@ using System.Data;
 using Bralerio.AppServices.IBridge.VMGold.MF;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
 using Bralerio.Shared.DataAccess;
-using Bralerio.AppServices.IBridge.VMGold.DEMasterDetailExtended;
-using Bralerio.AppServices.IBridge.VMGold.DEMasterDetail;
 
 namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 {
