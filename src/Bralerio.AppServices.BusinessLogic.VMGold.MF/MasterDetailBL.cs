@@ -11,7 +11,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
     {
         protected DataLib dataLibrary = null;
         protected readonly string masterTable;
-        protected readonly string detailTable;
+        readonly string detailTable;
         protected readonly string masterKey;
         readonly string detailKey;
 

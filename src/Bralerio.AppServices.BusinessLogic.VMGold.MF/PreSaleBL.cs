@@ -45,9 +45,9 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// <returns>Datatable</returns>
         public DataTable GetScenarioDetail(int scenID)
         {
-            DataTable table = dataLibrary.GetDataTable("SELECT * FROM ScenarioDetail WHERE ScenarioID = @scenID ORDER BY ScenarioDetailID",
-                new DBParameters { { "@scenID", scenID } });
-            table.TableName = "ScenarioDetail";
+            DataSet scenarioData = new ScenarioBL(dataLibrary).GetDetailData(scenID);
+            DataTable table = scenarioData.Tables[0];
+            scenarioData.Tables.Remove(table);
             return table;
         }
 
