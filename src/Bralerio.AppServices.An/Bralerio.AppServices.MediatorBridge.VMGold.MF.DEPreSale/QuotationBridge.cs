@@ -149,10 +149,10 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public bool IsDupQuotation(string quotNumb, int quotID)
         {
-            QuotationBL regA = new QuotationBL(dataLibrary);
+            QuotationBL quotB = new QuotationBL(dataLibrary);
             try
             {
-                return regA.IsDupQuotation(quotNumb, quotID);
+                return quotB.IsDupQuotation(quotNumb, quotID);
             }
             catch 
             {
@@ -160,7 +160,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                regA = null;
+                quotB = null;
             }
         }
 

@@ -39,10 +39,10 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public bool IsDupQuotation(string quotNumb, int quotID)
         {
-            UltraTarangBL regA = new UltraTarangBL(dataLibrary);
+            UltraTarangBL quotB = new UltraTarangBL(dataLibrary);
             try
             {
-                return regA.IsDupQuotation(quotNumb, quotID);
+                return quotB.IsDupQuotation(quotNumb, quotID);
             }
             catch 
             {
@@ -50,7 +50,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                regA = null;
+                quotB = null;
             }
         }
 
