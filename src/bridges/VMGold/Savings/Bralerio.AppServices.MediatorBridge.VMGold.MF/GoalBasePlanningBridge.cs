@@ -22,11 +22,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>Dataset</returns>
         public DataSet GetDetailData(Object quotationID, int scenID)
         {
-            GoalBasePlanningBL objGoalFolioFundMapBL = null;
+            GoalBasePlanningBL objGoalBasePlanningBL = null;
             try
             {
-                objGoalFolioFundMapBL = new GoalBasePlanningBL(dataLibrary);
-                return objGoalFolioFundMapBL.GetDetailData(quotationID, scenID);
+                objGoalBasePlanningBL = new GoalBasePlanningBL(dataLibrary);
+                return objGoalBasePlanningBL.GetDetailData(quotationID, scenID);
             }
             catch
             {
@@ -34,7 +34,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                objGoalFolioFundMapBL = null;
+                objGoalBasePlanningBL = null;
             }
         }
         /// <summary>
