@@ -22,11 +22,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>Dataset</returns>
         public System.Data.DataSet GetDetailData(Object quotationID, int scenID)
         {
-            CommunicationPanelBL objProposedPlanDetailBL = null;
+            CommunicationPanelBL objCommunicationPanelBL = null;
             try
             {
-                objProposedPlanDetailBL = new CommunicationPanelBL(dataLibrary);
-                return objProposedPlanDetailBL.GetDetailData(quotationID, scenID);
+                objCommunicationPanelBL = new CommunicationPanelBL(dataLibrary);
+                return objCommunicationPanelBL.GetDetailData(quotationID, scenID);
             }
             catch
             {
@@ -34,7 +34,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                objProposedPlanDetailBL = null;
+                objCommunicationPanelBL = null;
             }
         }
 
@@ -50,11 +50,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>Data row</returns>
         public DataRow GetMasterRow(Object primaryKey)
         {
-            CommunicationPanelBL objProposedPlanDetailBL = null;
+            CommunicationPanelBL objCommunicationPanelBL = null;
             try
             {
-                objProposedPlanDetailBL = new CommunicationPanelBL(dataLibrary);
-                return objProposedPlanDetailBL.GetMasterRow(primaryKey);
+                objCommunicationPanelBL = new CommunicationPanelBL(dataLibrary);
+                return objCommunicationPanelBL.GetMasterRow(primaryKey);
             }
             catch
             {
@@ -62,7 +62,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                objProposedPlanDetailBL = null;
+                objCommunicationPanelBL = null;
             }
         }
 
@@ -84,11 +84,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>Count</returns>
         public int SaveMasterDetail(DataRow masterRow, DataSet detailData)
         {
-            CommunicationPanelBL objProposedPlanDetailBL = null;
+            CommunicationPanelBL objCommunicationPanelBL = null;
             try
             {
-                objProposedPlanDetailBL = new CommunicationPanelBL(dataLibrary);
-                return objProposedPlanDetailBL.SaveMasterDetail(masterRow, detailData);
+                objCommunicationPanelBL = new CommunicationPanelBL(dataLibrary);
+                return objCommunicationPanelBL.SaveMasterDetail(masterRow, detailData);
             }
             catch
             {
@@ -96,7 +96,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                objProposedPlanDetailBL = null;
+                objCommunicationPanelBL = null;
             }
         }
 
@@ -110,11 +110,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// </returns>
         public bool IsDupQuotation(string quotNumb, int quotID)
         {
-            CommunicationPanelBL objProposedPlanDetailBL = null;
+            CommunicationPanelBL objCommunicationPanelBL = null;
             try
             {
-                objProposedPlanDetailBL = new CommunicationPanelBL(dataLibrary);
-                return objProposedPlanDetailBL.IsDupQuotation(quotNumb, quotID);
+                objCommunicationPanelBL = new CommunicationPanelBL(dataLibrary);
+                return objCommunicationPanelBL.IsDupQuotation(quotNumb, quotID);
             }
             catch
             {
@@ -122,7 +122,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                objProposedPlanDetailBL = null;
+                objCommunicationPanelBL = null;
             }
         }
 
@@ -137,11 +137,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>Boolean</returns>
         public bool DeleteMasterDetail(Object leadQueryID)
         {
-            CommunicationPanelBL objProposedPlanDetailBL = null;
+            CommunicationPanelBL objCommunicationPanelBL = null;
             try
             {
-                objProposedPlanDetailBL = new CommunicationPanelBL(dataLibrary);
-                return objProposedPlanDetailBL.DeleteMasterDetail(leadQueryID);
+                objCommunicationPanelBL = new CommunicationPanelBL(dataLibrary);
+                return objCommunicationPanelBL.DeleteMasterDetail(leadQueryID);
             }
             catch
             {
@@ -149,7 +149,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                objProposedPlanDetailBL = null;
+                objCommunicationPanelBL = null;
             }
         }
     }
